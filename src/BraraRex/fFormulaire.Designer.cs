@@ -58,6 +58,7 @@ namespace BraraRex
             this.Aider.TabIndex = 3;
             this.Aider.Text = "Aide";
             this.Aider.UseVisualStyleBackColor = true;
+            this.Aider.Click += new System.EventHandler(this.Aide);
             // 
             // Valider
             // 

@@ -1218,7 +1218,10 @@ namespace BraraRex {
                         // Limite à 1000 enregistrements
                         while (read.Read()) nombre++;
                         Trouvés.Text = "(" + nombre.ToString() + ")";
+                        // Mono repaints the list under BeginUpdate while the message shows, and fails.
+                        Records.EndUpdate();
                         MessageBox.Show(res.msg_Trop.Replace("%1%", nombre.ToString()));
+                        Records.BeginUpdate();
                         break;
                     }
                 }

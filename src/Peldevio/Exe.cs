@@ -36,8 +36,8 @@ namespace Peldevio {
 
       get { if (chemin_.Length==0) {
 
-        // Lowercased folder of the executable, including its trailing backslash.
-        chemin_ = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(@"\")+1).ToLower(); } return chemin_; }
+        // Folder of the executable, including its trailing separator.
+        chemin_ = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar)+1); } return chemin_; }
 
       set { chemin_ = value; }
 
