@@ -37,9 +37,7 @@ namespace BraraRex.Tests
             Exe.Chemin = Dossier + Path.DirectorySeparatorChar;
             Exe.FichierXml = Path.Combine(Dossier, "BraraRex.xml");
             LogFile.Chemin = Path.Combine(Dossier, "log.txt");
-            Exe.ObjetIxemel = null;
-            Exe.Réglages = null;
-            typeof(Réglage).GetField("Initialisé", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            Relire();
 
             Base = Path.Combine(Dossier, "FosDati.db");
             Sql(File.ReadAllText(Path.Combine(Racine, "src", "BraraRex", "FosDati.sql")) + File.ReadAllText(Path.Combine(Racine, "stubs", "FosDati-exemples.sql")));
@@ -50,6 +48,14 @@ namespace BraraRex.Tests
             Program.CS.Close();
             Program.CS.OptionLabFolder = Etiquettes;
             Program.CS.OptionLoadPrinter = true;
+        }
+
+        /// <summary> As at a new start: the settings are read again from their file. </summary>
+        internal static void Relire()
+        {
+            Exe.ObjetIxemel = null;
+            Exe.Réglages = null;
+            typeof(Réglage).GetField("Initialisé", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         }
 
         /// <summary> Runs SQL on the test's database; the rows of a select, each a list of values. </summary>
@@ -84,6 +90,11 @@ namespace BraraRex.Tests
         internal static T Champ<T>(object o, string nom)
         {
             return (T)o.GetType().GetField(nom, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        internal static void Poser(object o, string nom, object valeur)
+        {
+            o.GetType().GetField(nom, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(o, valeur);
         }
 
         internal static object Appeler(object o, string méthode, params object[] arguments)
