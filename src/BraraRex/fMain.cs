@@ -466,6 +466,8 @@ namespace BraraRex {
             }
             DémarquerColonne();
             ChargementDonnées();
+            // Windows raises ItemChecked, which enables the edit buttons, for each item added; Mono does not.
+            ActiverBoutons();
             Effacer();
             Records.Focus();
         }

@@ -75,6 +75,7 @@ namespace BraraRex.Tests
             using (fMain f = Edition())
             {
                 ListView l = Records(f);
+                Assert.True(Actif(f, "Ajouter"));
                 Banc.Clic(f, "mnuTout_Clic");
                 Assert.Equal(5, l.CheckedItems.Count);
                 Assert.True(Actif(f, "Supprimer"));
