@@ -100,13 +100,8 @@ namespace LabelManager2
             if (NomsImprimantes().Contains(nom)) return nom;
             Erreur = 4;
             MessageErreur = "Unknown printer: " + nom;
-            throw new COMExceptionImprimante(MessageErreur);
+            throw new System.Runtime.InteropServices.COMException(MessageErreur);
         }
-    }
-
-    internal class COMExceptionImprimante : System.Runtime.InteropServices.COMException
-    {
-        internal COMExceptionImprimante(string message) : base(message) { }
     }
 
     internal class VariableEtiquette

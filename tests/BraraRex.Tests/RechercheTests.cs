@@ -9,6 +9,15 @@ namespace BraraRex.Tests
     {
         public RechercheTests() { Banc.Nouveau(); }
 
+        /// <summary> Two queries kept with the Keep buttons of rows 1 and 2. </summary>
+        private static void GarderDeux(fMain f)
+        {
+            Banc.Ligne(f, 1, "A", "Referenza", "Begins with", "A");
+            Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder1"));
+            Banc.Ligne(f, 2, "Pesanti", "Peso", "More than", "1");
+            Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder2"));
+        }
+
         private static string Requêtes() { return File.ReadAllText(Path.Combine(Banc.Dossier, "Queries.txt")); }
 
         [Fact]
@@ -77,10 +86,7 @@ namespace BraraRex.Tests
         {
             using (fMain f = Banc.Principal())
             {
-                Banc.Ligne(f, 1, "A", "Referenza", "Begins with", "A");
-                Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder1"));
-                Banc.Ligne(f, 2, "Pesanti", "Peso", "More than", "1");
-                Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder2"));
+                GarderDeux(f);
 
                 Assert.Equal(new[] { "Queries" }, Banc.Répondre(() => Banc.Clic(f, "Choisir_Go", Banc.Champ<Button>(f, "Choisir3")), r =>
                 {
@@ -106,10 +112,7 @@ namespace BraraRex.Tests
         {
             using (fMain f = Banc.Principal())
             {
-                Banc.Ligne(f, 1, "A", "Referenza", "Begins with", "A");
-                Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder1"));
-                Banc.Ligne(f, 2, "Pesanti", "Peso", "More than", "1");
-                Banc.Clic(f, "Garder_Go", Banc.Champ<Button>(f, "Garder2"));
+                GarderDeux(f);
 
                 Assert.Equal(new[] { "Queries", "Delete this query ?", "Queries" }, Banc.Répondre(() => Banc.Clic(f, "Choisir_Go", Banc.Champ<Button>(f, "Choisir1")),
                     r => { DataGridView g = Banc.Contrôle<DataGridView>(r, "Requêtes"); g.CurrentCell = g.Rows[0].Cells[0]; Banc.Bouton("Delete")(r); },
