@@ -29,9 +29,10 @@ public class LVSorter : System.Collections.IComparer
 	    return compareResult;
 	  case System.Windows.Forms.SortOrder.Descending:
 	    return (-compareResult);
-	  // With SortOrder.None, every pair compares equal, so no order is imposed.
+	  // With SortOrder.None, the rows keep the order they were read in (Tag), which Mono's sort
+	  // would not keep if every pair compared equal.
 	  default:
-	    return 0;
+	    return ((int)LV1.Tag).CompareTo((int)LV2.Tag);
 	}
  }
 }

@@ -1211,7 +1211,7 @@ namespace BraraRex {
                         }
                     }
 
-                    Records.Items.Add(new ListViewItem(S));
+                    Records.Items.Add(new ListViewItem(S) { Tag = nombre });
                     nombre++;
                     Trouvés.Text = nombre.ToString();
                     if (nombre % 10 == 0) Trouvés.Update();

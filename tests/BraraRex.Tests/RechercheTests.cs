@@ -54,6 +54,7 @@ namespace BraraRex.Tests
                 Assert.Equal(new[] { "Too many found records ( 1005 ) for display." },
                     Banc.Répondre(() => Banc.Clic(f, "Trouver_Clic"), Banc.Bouton("OK")));
                 Assert.Equal(1000, Banc.Champ<ListView>(f, "Records").Items.Count);
+                Assert.Equal(new[] { "A100", "A205", "B310", "C420", "D530", "Z0000", "Z0001" }, Banc.Colonne(f, 1).Take(7));
                 Assert.Equal("(1005)", Banc.Champ<TextBox>(f, "Trouvés").Text);
             }
         }
@@ -141,6 +142,7 @@ namespace BraraRex.Tests
                 Assert.Equal(new[] { "320.5", "1.8", "0.9", "0.25", "0.05" }, Banc.Colonne(f, 6));
                 Banc.Appeler(f, "Records_Trié", l, poids);
                 Assert.Equal("Peso", l.Columns[6].Text);
+                Assert.Equal(new[] { "0.25", "0.05", "1.8", "320.5", "0.9" }, Banc.Colonne(f, 6));
                 Assert.Equal(SortOrder.None, Banc.Champ<LVSorter>(f, "Trieur").Sens);
             }
         }
