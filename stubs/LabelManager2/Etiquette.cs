@@ -42,6 +42,9 @@ namespace LabelManager2
             }
         }
 
+        /// <summary> 1 when the action succeeded, 0 with the reason kept otherwise. </summary>
+        internal int Réussi(Func<string> action) { return Essayer(action) == null ? 0 : 1; }
+
         internal void Fermer(Etiquette e, bool sauver)
         {
             if (sauver) Essayer(() => e.Enregistrer(e.Chemin));

@@ -135,11 +135,11 @@ namespace LabelManager2
         /// <summary> The stand-in's printer: the job is appended to the spool file of the label's printer. </summary>
         public int PrintDocument(int quantité)
         {
-            return moteur.Essayer(() => (object)étiquette.Imprimer(moteur.DossierSpool, quantité)) == null ? 0 : 1;
+            return moteur.Réussi(() => étiquette.Imprimer(moteur.DossierSpool, quantité));
         }
 
-        public int Save() { return moteur.Essayer(() => (object)étiquette.Enregistrer(étiquette.Chemin)) == null ? 0 : 1; }
-        public int SaveAs(string fichier) { return moteur.Essayer(() => (object)étiquette.Enregistrer(fichier)) == null ? 0 : 1; }
+        public int Save() { return moteur.Réussi(() => étiquette.Enregistrer(étiquette.Chemin)); }
+        public int SaveAs(string fichier) { return moteur.Réussi(() => étiquette.Enregistrer(fichier)); }
         public void Close(bool sauver) { moteur.Fermer(étiquette, sauver); }
         public void CopyToClipboard()
         {
