@@ -1270,6 +1270,8 @@ namespace BraraRex {
                 
                 Application.DoEvents();
                 AperçuBmp.Visible = true;
+                Application.DoEvents();
+                Aperçu_Retaillé(null, null);
 
                 Activate();
                 Saisie.Focus();

@@ -33,7 +33,7 @@ namespace BraraRex
             this.Titre.Name = "Titre";
             this.Titre.Size = new System.Drawing.Size(396, 30);
             this.Titre.TabIndex = 0;
-            this.Titre.Text = "LabelConnector";
+            this.Titre.Text = "Titre";
             this.Titre.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // Message

@@ -3,8 +3,8 @@
 // XML files (Etiquette.cs), printers come from Imprimantes.txt beside this dll, printing appends
 // the job to Spool/<printer>.txt beside it, and options persist in LabelManager2.xml beside it.
 // Every class derives from ObjetCom so that Mono treats its objects as COM objects: Codesoft.cs
-// calls Marshal.ReleaseComObject on them (see shared NOTES). Such objects don't allow public
-// fields to be read from outside: members are properties and methods.
+// calls Marshal.ReleaseComObject on them, which Mono refuses for any other object. Such objects
+// don't allow public fields to be read from outside: members are properties and methods.
 using System;
 using System.Collections.Generic;
 using System.IO;

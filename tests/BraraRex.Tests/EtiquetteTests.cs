@@ -24,6 +24,15 @@ namespace BraraRex.Tests
 
         private static Image Aperçu(fMain f) { return Banc.Champ<PictureBox>(f, "AperçuBmp").Image; }
 
+        /// <summary> Once the window has handled its events, the preview is centred in its panel, or at the top left where it is larger. </summary>
+        private static void Placé(fMain f)
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Panel panneau = Banc.Champ<Panel>(f, "Aperçu");
+            PictureBox image = Banc.Champ<PictureBox>(f, "AperçuBmp");
+            Assert.Equal(new Point(Math.Max(0, (panneau.Width - image.Width) / 2), Math.Max(0, (panneau.Height - image.Height) / 2)), image.Location);
+        }
+
         [Fact]
         public void Choisir_un_enregistrement_ouvre_son_etiquette_remplie_de_ses_valeurs()
         {
@@ -38,6 +47,7 @@ namespace BraraRex.Tests
                 Assert.Equal("Zebra ZT410", Banc.Champ<ComboBox>(f, "Imprimantes").Text);
                 Assert.StartsWith("100 mm  x  50 mm   /   page : 1  x  1   /   ", Banc.Champ<Label>(f, "Information").Text);
                 Assert.Equal(new Size(378, 189), Aperçu(f).Size);
+                Placé(f);
                 Assert.False(Banc.Champ<Button>(f, "Imprimer").Enabled);
             }
         }
@@ -67,13 +77,16 @@ namespace BraraRex.Tests
                 Assert.Equal("Mario Rossi", Program.CS.Variables["Operatore"].Value);
                 Bitmap après = new Bitmap(Aperçu(f));
                 Assert.Contains(Enumerable.Range(0, après.Width), x => Enumerable.Range(0, après.Height).Any(y => après.GetPixel(x, y) != avant.GetPixel(x, y)));
+                Placé(f);
 
                 Banc.Appeler(f, "Saisie_Touche", saisie, new KeyEventArgs(Keys.Multiply));
                 Assert.Equal(90, Réglage.Rotation);
                 Assert.Equal(new Size(189, 378), Aperçu(f).Size);
+                Placé(f);
                 Banc.Appeler(f, "Saisie_Touche", saisie, new KeyEventArgs(Keys.Add));
                 Assert.Equal(125, Réglage.Zoom);
                 Assert.Equal(new Size(236, 472), Aperçu(f).Size);
+                Placé(f);
             }
         }
 
