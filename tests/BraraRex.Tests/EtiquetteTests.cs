@@ -69,6 +69,7 @@ namespace BraraRex.Tests
         [Fact]
         public void Changer_une_variable_la_rotation_ou_le_zoom_redessine_l_apercu()
         {
+            Réglage.SplitX = 500;
             using (fMain f = Choisir(0))
             {
                 ListView saisie = Banc.Champ<ListView>(f, "Saisie");
