@@ -19,8 +19,9 @@ namespace LabelManager2
                 f.Controls.Add(liste);
                 liste.BringToFront();
                 if (f.ShowDialog() != DialogResult.OK || liste.SelectedItem == null) return false;
-                moteur.ImprimanteParDéfaut = (string)liste.SelectedItem;
-                if (moteur.Ouvertes.Count > 0) moteur.Ouvertes.Last().Imprimante = moteur.ImprimanteParDéfaut;
+                string choisie = (string)liste.SelectedItem;
+                moteur.ImprimanteParDéfaut = choisie;
+                if (moteur.Ouvertes.Count > 0) moteur.Ouvertes.Last().Imprimante = choisie;
                 return true;
             }
         }
