@@ -246,9 +246,9 @@ namespace BraraRex
                string l="";
                try { l=lire("Columns",""); } catch {}
 
-               // Text without a comma returns an empty array. That covers a missing key and also a
-               // single stored width such as "120".
-               if (!l.Contains(",")) return new int[0];
+               // Empty text, as for a missing key, returns an empty array; a single width such as
+               // "120" gives {120}.
+               if (l.Length==0) return new int[0];
 
                string[] vl=l.Split( new char[] { ',' } );
                int[] vi=new int[ vl.Length ];

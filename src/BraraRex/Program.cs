@@ -25,6 +25,8 @@ static class Program
 		Enregistré = Réglage.ClefActivation == OEM.Chiffrer(CONST.AppLong);
 		Application.Run(new fSplash(true));
 
+		// The splash may have been closed before the loader ended, or before it started it.
+		if (CSLoader != null) CSLoader.Join(); else ChargementCS();
 		// The main form opens only when CS has been created and reports that the engine is loaded.
 		if (CS != null && CS.Loaded)
 			Application.Run(new fMain());

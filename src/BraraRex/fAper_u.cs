@@ -68,15 +68,18 @@ namespace BraraRex
         }
         private void Zoom_Changé(object o, EventArgs e)
         {
-            // On any failure the spinner is set back to the stored Réglage.Zoom.
+            // On any failure the zoom stored before, and the spinner, are set back, and the error is shown.
+            int avant = Réglage.Zoom;
             try
             {
                 Réglage.Zoom = (int)Zoom.Value;
                 Affiché(null, null);
             }
-            catch
+            catch (Exception ex)
             {
-                Zoom.Value = Réglage.Zoom;
+                Réglage.Zoom = avant;
+                Zoom.Value = avant;
+                MessageBox.Show(ex.Message);
             }
         }
         private void Form_Touche(object sender, KeyEventArgs e)

@@ -53,7 +53,8 @@ namespace BraraRex
         private void Affichée(object sender, System.EventArgs e)
         {
             Saisie.Focus();
-            // Assumes at least one editable field; with none, Items[0] throws.
+            // With no editable field there is no row to open.
+            if (Saisie.Items.Count == 0) return;
             Saisie.Items[0].Selected = true;
             Saisie.Items[0].BeginEdit();
         }

@@ -358,12 +358,14 @@ namespace BraraRex {
             GarderVisible(liste);
         }
         private void ListerOpérateurs(string colonne, ComboBox opérateurs, int sélection) {
+            Opérateur avant = opérateurs.SelectedItem as Opérateur;
             opérateurs.Items.Clear();
             if (colonne.Length == 0) return;
             bool Nombre = Champs[colonne].Nombre;
             foreach (Opérateur opér in Conditions.ops.Values)
                 if (opér.Numérique == Nombre) opérateurs.Items.Add(opér);
-            opérateurs.SelectedIndex = sélection;
+            // The operator is kept only for a column of the same kind: text and numbers have other lists.
+            opérateurs.SelectedIndex = avant != null && avant.Numérique == Nombre ? sélection : -1;
         }
         private void Opérateur_Choisi(object o, EventArgs e)
         {
@@ -604,7 +606,7 @@ namespace BraraRex {
             List<string> noms = new List<string>();
             foreach (int n in ranks) {
                 foreach (Peldevio.CodesoftVariable cv in Program.CS.Variables.Valeurs) {
-                    if (cv.Rank == n) noms.Add(cv.Name);
+                    if (cv.Rank == n && !noms.Contains(cv.Name)) noms.Add(cv.Name);
                 }
             }
 
@@ -634,7 +636,7 @@ namespace BraraRex {
                     case Keys.Return: Records_Choisi(null, null); break;
                 }
             }
-            catch { }
+            catch (Exception ex) { Flêche(); MessageBox.Show(ex.Message); }
         }
         #endregion
 
@@ -715,7 +717,7 @@ namespace BraraRex {
         private void ModifierColonne(object o, EventArgs e) {
             if (!Edition) return;
             if (Records.CheckedItems.Count == 0) return;
-            if (ColonneMarquée == 0) return;
+            if (ColonneMarquée == 0 || Champs[ColonneMarquée - 1].LectureSeule) return;
 
             string valeur = Records.CheckedItems[0].SubItems[ColonneMarquée].Text;
 
@@ -729,18 +731,20 @@ namespace BraraRex {
             Champ ch;
             string q;
             OleDbCommand cmd;
-            foreach (ListViewItem item in Records.CheckedItems) {
-                item.SubItems[ColonneMarquée].Text = valeur;
-
-                ch = Champs[ColonneMarquée - 1];
-                q = "update [" + Réglage.NomTable + "] set [" + ch.Nom + "]=? where ([" + ChampClef + "]=?)";
-                cmd = new OleDbCommand(q, bd);
-                cmd.Parameters.AddWithValue("valeur", ch.Nombre ? ValeurNumérique(valeur) : (object)valeur);
-                cmd.Parameters.AddWithValue("clef", ValeurClef(item.SubItems[ColonneClef + 1].Text));
-                cmd.ExecuteNonQuery();
+            try {
+                foreach (ListViewItem item in Records.CheckedItems) {
+                    ch = Champs[ColonneMarquée - 1];
+                    q = "update [" + Réglage.NomTable + "] set [" + ch.Nom + "]=? where ([" + ChampClef + "]=?)";
+                    cmd = new OleDbCommand(q, bd);
+                    cmd.Parameters.AddWithValue("valeur", ch.Nombre ? ValeurNumérique(valeur) : ch.Booléen ? (valeur.Equals(Réglage.ValeurTrue, StringComparison.InvariantCultureIgnoreCase) ? 1 : 0) : (object)valeur);
+                    cmd.Parameters.AddWithValue("clef", ValeurClef(item.SubItems[ColonneClef + 1].Text));
+                    cmd.ExecuteNonQuery();
+                    item.SubItems[ColonneMarquée].Text = valeur;
+                }
+                Records.EndUpdate();
             }
+            catch (Exception ex) { Records.EndUpdate(); MessageBox.Show(ex.Message); }
             bd.Close();
-            Records.EndUpdate();
             Flêche();
         }
         #endregion
@@ -970,10 +974,11 @@ namespace BraraRex {
             Raffraichir();
         }
         private void Zoom_Changé(object o, EventArgs e) {
+            int avant = Réglage.Zoom;
             try {
                 Réglage.Zoom = (int)Zoom.Value;
                 Raffraichir();
-            } catch { Zoom.Value = Réglage.Zoom; }
+            } catch (Exception ex) { Réglage.Zoom = avant; Zoom.Value = avant; MessageBox.Show(ex.Message); }
         }
         #endregion
 
@@ -1046,7 +1051,7 @@ namespace BraraRex {
                 com = new OleDbCommand("select top 1 * from [" + Réglage.NomTable + "]", bd);
                 LogFile.Log("ChargementChamps:ExecuteReader");
                 d = com.ExecuteReader();
-                if (d.HasRows) {
+                if (d.FieldCount > 0) {
                     LogFile.Log("ChargementChamps:FieldCount = " + d.FieldCount);
                     Colonnes1.Items.Clear();
                     Colonnes2.Items.Clear();
@@ -1071,7 +1076,7 @@ namespace BraraRex {
                             T = T.Substring(7);
                         }
 
-                        nombre = (",byte,int,int16,int32,uint,uint16,uint32,float,single,double,".Contains("," + T + ",")) ? true : false;
+                        nombre = (",byte,sbyte,int,int16,int32,int64,uint,uint16,uint32,uint64,float,single,double,decimal,".Contains("," + T + ",")) ? true : false;
                         bool_ = (",boolean,".Contains("," + T + ",")) ? true : false;
 
                         if (ChampClef.Equals(label, StringComparison.InvariantCultureIgnoreCase)) {
@@ -1092,6 +1097,7 @@ namespace BraraRex {
                 }
             }
             catch (Exception ex) { Records.EndUpdate(); MessageBox.Show(ex.Message, "Errore Database"); }
+            g.Dispose();
             LogFile.Log("ChargementChamps:Close reader");
             if (d != null) d.Close();
             LogFile.Log("ChargementChamps:Close databaser");
@@ -1243,6 +1249,7 @@ namespace BraraRex {
                 Records.EndUpdate();
             }
             catch (Exception ex) { Records.EndUpdate(); MessageBox.Show(ex.Message, res.msg_ErreurDB); }
+            g.Dispose();
 
             LogFile.Log("Close reader");
             if (read != null) read.Close();
@@ -1293,6 +1300,7 @@ namespace BraraRex {
                     Program.CS.Close();
                 } catch { }
 
+                if (AperçuBmp.Image != null) AperçuBmp.Image.Dispose();
                 AperçuBmp.Image = null;
 
                 Saisie.Items.Clear();

@@ -10,7 +10,7 @@ namespace Peldevio {
   /// Ordered list of names and values kept in two parallel lists; names match case-insensitively
   /// and are unique when added through Unir.
   /// </summary>
-  class Amas<T> {
+  public class Amas<T> {
 
 
 

@@ -47,17 +47,20 @@ namespace Peldevio
 			// CShellBase.
 			CompilerParameters Parametres = new CompilerParameters(new string[]{"System.dll", "System.Data.dll", "System.Drawing.dll", "System.Windows.Forms.dll", "System.Xml.dll",System.Reflection.Assembly.GetExecutingAssembly().Location});
 			CompilerResults Resultat = Compilateur.CompileAssemblyFromSource(Parametres, Source);
-			// Shifts reported lines by 17 so they count from the snippet, not the wrapper; keep in
-			// step with the template header above.
-			if (Resultat.Errors.Count > 0) foreach (CompilerError e in Resultat.Errors) { e.Line -= 17; Erreurs.Add(e); }
+			// Shifts reported lines by 16 so they count from the snippet, whose first line is line 17
+			// of the wrapper; keep in step with the template header above. Warnings alone, such as
+			// the unreachable trailing return after the snippet's own, do not stop it.
+			if (Resultat.Errors.HasErrors) foreach (CompilerError e in Resultat.Errors) { e.Line -= 16; Erreurs.Add(e); }
 			else Instance = (CShellBase)Activator.CreateInstance(Resultat.CompiledAssembly.GetType("MyShell"));
 		}
 						
 		/// <summary>
-		/// Variables are copied in, and copied back only when Process succeeds.
+		/// Variables are copied in, and copied back only when Process succeeds. A snippet that did
+		/// not compile has no Instance and gives false.
 		/// </summary>
 		public bool Executer(ref Lexicon variables)
 		{
+			if (Instance == null) return false;
 			Instance.Var.Calquer(variables);
 			if (!Executer()) return false;
 			variables.Calquer(Instance.Var);
@@ -66,6 +69,7 @@ namespace Peldevio
 
 		public bool Executer(ref StringDictionary variables)
 		{
+			if (Instance == null) return false;
 			Instance.Var.Paires = variables;
 			if (!Executer()) return false;
 			variables = Instance.Var.Paires;
@@ -77,7 +81,8 @@ namespace Peldevio
 			// Errors are reset on each run and hold only the latest execution.
 			Erreurs.Clear();
 			try
-			{   if (!Instance.Process()) {foreach (CompilerError e in Instance.Erreurs) Erreurs.Add(e); return false;}
+			{   Instance.Erreurs.Clear();
+				if (!Instance.Process()) {foreach (CompilerError e in Instance.Erreurs) Erreurs.Add(e); return false;}
 			}
 			catch (Exception e)
 			{   Erreurs.Add(new CompilerError(e.Source, 0, 0, e.TargetSite.Name, e.Message));

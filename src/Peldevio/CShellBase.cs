@@ -9,7 +9,7 @@ namespace Peldevio {
   /// <summary>
   /// Base for processors: Process reports success, and Erreurs and Var hold results and variables.
   /// </summary>
-  class CShellBase {
+  public class CShellBase {
 
 
 

@@ -568,11 +568,13 @@ namespace Peldevio
                     // for all of them.
                     F.DisplayInForm = F.Name.StartsWith(prefix);
                     Marshal.ReleaseComObject(F);
+                    F = null;
                     GC.WaitForPendingFinalizers();
                 }
                 Marshal.ReleaseComObject(V);
                 V = null;
                 GC.WaitForPendingFinalizers();
+                result = true;
             }
             catch (Exception ex) { Error = ex; }
             if (F != null)
@@ -806,8 +808,11 @@ namespace Peldevio
                 LAB.ViewMode = (enumViewMode)1;
                 LAB.ViewMode = (enumViewMode)3;
                 // The name comes from the .tmp file that GetTempFileName creates, e.g. tmp1A2B.tmp
-                // becomes tmp1A2B.bmp. Any leftover file with that name is removed first.
-                String tempfile = Path.GetTempFileName().Replace(".tmp", ".bmp");
+                // becomes tmp1A2B.bmp; the empty .tmp file is removed. Any leftover file with that
+                // name is removed first.
+                String tmp = Path.GetTempFileName();
+                File.Delete(tmp);
+                String tempfile = tmp.Replace(".tmp", ".bmp");
                 if (File.Exists(tempfile))
                     File.Delete(tempfile);
                 // Rotation and zoom are narrowed to short without a range check. For example,
@@ -830,6 +835,7 @@ namespace Peldevio
                 img.Dispose();
                 img = null;
                 File.Delete(tempfile);
+                ms.Position = 0;
                 return Bitmap.FromStream(ms);
             }
             catch (Exception ex) { Error = ex; }

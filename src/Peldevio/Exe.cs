@@ -83,7 +83,7 @@ namespace Peldevio {
 
     }
 
-    private static string dossierdonnées_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),Application.ProductName); 
+    private static string dossierdonnées_ = ""; 
 
 
 

@@ -37,6 +37,8 @@ namespace Peldevio {
 
         RectangleF mesures = unboxes[0].GetBounds(g);
 
+        sf.Dispose(); foreach (Region r in unboxes) r.Dispose();
+
         return mesures.Width;
 
       } catch (Exception e) { 

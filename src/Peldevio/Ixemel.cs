@@ -46,8 +46,8 @@ namespace Peldevio {
 
 
     /// <summary>
-    /// Loads chemin with UTF-16 assumed; a missing file leaves an empty document holding only a
-    /// declaration.
+    /// Loads chemin with UTF-16 assumed unless its declaration names another encoding; a missing
+    /// file leaves an empty document holding only a declaration.
     /// </summary>
     public Ixemel(string chemin) {
 
@@ -94,6 +94,10 @@ namespace Peldevio {
         try {
 
           Load(chemin);
+
+          // A declaration read with the file gives its encoding.
+          XmlDeclaration d = FirstChild as XmlDeclaration;
+          if (d!=null && d.Encoding.Length>0) encodage_=Encoding.GetEncoding(d.Encoding);
 
           // An empty document or a single root without a declaration gets a declaration added; a
           // leading UTF-16 byte-order mark selects Unicode.
@@ -299,14 +303,14 @@ namespace Peldevio {
         // IndexOf>0 skips index 0, the base letter itself, which needs no replacement.
         foreach (string s in accents) { if (s.IndexOf(c[i])>0) { c[i]=s[0]; break; } }
 
-        if ("0123456789abcdefghijklmnopqrstuvwxyz_#-^@$%".IndexOf(c[i])<0) c[i]='_';
+        if ("0123456789abcdefghijklmnopqrstuvwxyz_-".IndexOf(c[i])<0) c[i]='_';
 
       }
 
       string o = new string(c);
 
-      // Names starting with "xml" or a digit get a "#" prefix; an empty input makes o[0] throw.
-      if (o.StartsWith("xml") || "0123456789".IndexOf(o[0])>=0) o="#"+o;
+      // Names starting with "xml", a digit or "-" get a "_" prefix; an empty input makes o[0] throw.
+      if (o.StartsWith("xml") || "0123456789-".IndexOf(o[0])>=0) o="_"+o;
 
       return o;
 

@@ -7,7 +7,7 @@ namespace Peldevio {
   /// <summary>
   /// Amas of strings with text templates and loading from "key=value" files.
   /// </summary>
-  class Lexicon : Amas<string> {
+  public class Lexicon : Amas<string> {
 
 
 

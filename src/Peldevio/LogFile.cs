@@ -68,7 +68,7 @@ namespace Peldevio {
 
         // StackFrame(2) skips baseLog and the public Log overload, so the header names the method
         // that called Log.
-        string entete = DateTime.Now.ToString("hh:mm:ss.fff")+" | "+string.Format("{0,-48}",Module+" "+Path.GetFileNameWithoutExtension(sf.GetFileName())+" "+sf.GetMethod().Name+" "+sf.GetFileLineNumber());
+        string entete = DateTime.Now.ToString("HH:mm:ss.fff")+" | "+string.Format("{0,-48}",Module+" "+Path.GetFileNameWithoutExtension(sf.GetFileName())+" "+sf.GetMethod().Name+" "+sf.GetFileLineNumber());
 
         if (titre.Length>0) {
 
@@ -114,7 +114,7 @@ namespace Peldevio {
 
              foreach (object par_ in obj as System.Collections.IEnumerable) {
 
-               string s = par_.ToString(); if (par_ is string) s = "\""+s+"\"";
+               string s = Convert.ToString(par_); if (par_ is string) s = "\""+s+"\"";
 
                Fichier.AjouterTexte(Chemin,entete+" | "+string.Format("[{0,-14:D}] = ",par++)+s+"\r\n");
 
@@ -124,7 +124,7 @@ namespace Peldevio {
 
            } else {
 
-             string s = obj.ToString(); if (obj is string) s = "\""+s.Replace("\r\n","__")+"\"";
+             string s = Convert.ToString(obj); if (obj is string) s = "\""+s.Replace("\r\n","__")+"\"";
 
              Fichier.AjouterTexte(Chemin,entete+" | "+string.Format("{0,-16} = ",varnames[varcount++])+s+"\r\n");
 

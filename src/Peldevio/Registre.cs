@@ -56,8 +56,8 @@ namespace Peldevio {
 
         foreach (string o in chemin.Split('\\')) {
 
-          // OpenSubKey returns null for a missing key; the next step then fails and the value
-          // stays null.
+          // OpenSubKey returns null for a missing key; the next step then fails, the value stays
+          // null and there is no key to close.
           Souche = Souche.OpenSubKey(o);
 
           if (SoucheOld!=null) SoucheOld.Close();
@@ -68,7 +68,7 @@ namespace Peldevio {
 
         valeur = Souche.GetValue(entrée);
 
-      } catch {} Souche.Close();
+      } catch {} if (Souche!=null) Souche.Close();
 
       return valeur;
 
@@ -101,7 +101,7 @@ namespace Peldevio {
 
         valeur = Souche.GetValue(entrée);
 
-      } catch {} Souche.Close();
+      } catch {} if (Souche!=null) Souche.Close();
 
       if (valeur==null) return défaut;
 

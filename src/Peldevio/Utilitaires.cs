@@ -207,7 +207,7 @@ namespace Peldevio
 		/// <returns>true si le bit indiqué est levé</returns>
 		static public bool Bit(this int b, int n)
 		{
-			return (b & (1 << n)) > 0;
+			return (b & (1 << n)) != 0;
 		}
 		/// <summary>
 		/// Compte les bits à 1 d'un nombre
@@ -216,8 +216,9 @@ namespace Peldevio
 		/// <returns>nombre de bits à 1 trouvés</returns>
 		static public int BitMis(this int valeur)
 		{
-			// Example: 11 (1011 in binary) gives 3.
-			int n=0; for(int v=valeur; v!=0; v>>=1) n+=(v&1);
+			// Example: 11 (1011 in binary) gives 3. The bits are shifted as unsigned, so a negative
+			// value ends too: -1 gives 32.
+			int n=0; for(uint v=(uint)valeur; v!=0; v>>=1) n+=(int)(v&1);
 			return n;
 		}
 		/// <summary>
@@ -685,10 +686,14 @@ namespace Peldevio
 					if (cdata)
 					{
 						noeud.Value = valeur;
-						foreach(XmlNode n in à.ChildNodes) if (n.NodeType==XmlNodeType.Text) à.RemoveChild(n);
+						for (int i = à.ChildNodes.Count - 1; i >= 0; i--) if (à.ChildNodes[i].NodeType==XmlNodeType.Text) à.RemoveChild(à.ChildNodes[i]);
 					}
 					else
+					{
+						// Without cdata the section gives way to a plain text value, set below.
 						à.RemoveChild(noeud);
+						break;
+					}
 					return noeud;
 				}
 
@@ -944,12 +949,16 @@ namespace Peldevio
 			boîte.AcceptButton = confirm; boîte.CancelButton = cancel;
 			
 			// Only OK writes back to s; cancelling leaves the caller's string as it was.
-			if (boîte.ShowDialog() == DialogResult.OK)
+			try
 			{
-				s = input.Text;
-				return true;
+				if (boîte.ShowDialog() == DialogResult.OK)
+				{
+					s = input.Text;
+					return true;
+				}
+				return false;
 			}
-			return false;
+			finally { boîte.Dispose(); police.Dispose(); }
 		}
 
 		/// <summary>
@@ -1002,9 +1011,9 @@ namespace Peldevio
 		{
 			NumericUpDown cible = (NumericUpDown)modèle.CopierContrôle(() => { return new NumericUpDown(); }, rang, intX, intY);
 			cible.BorderStyle = modèle.BorderStyle;
-			cible.Value = valeur;
 			cible.Minimum = mini;
 			cible.Maximum = maxi;
+			cible.Value = valeur;
 			
 			return cible;
 		}
@@ -1026,7 +1035,7 @@ namespace Peldevio
 			if (chaines.Length>0)
 				if (sélection is int) {int s = (int)sélection; cible.SelectedIndex = s;}
 				else
-				if (sélection is string) {string s = (string)sélection; cible.SelectedValue = s;}
+				if (sélection is string) {string s = (string)sélection; cible.SelectedItem = s;}
 			#pragma warning restore 0168		
 
 			return cible;

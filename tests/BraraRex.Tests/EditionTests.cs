@@ -120,6 +120,17 @@ namespace BraraRex.Tests
         }
 
         [Fact]
+        public void Le_premier_enregistrement_d_une_table_vide_est_ajoute()
+        {
+            Banc.Sql("delete from [FosDati]");
+            using (fMain f = Edition())
+            {
+                Banc.Répondre(() => Banc.Clic(f, "AjouterLigne"), Formulaire("E640", "Cassa", "Busta", "6", "Office Laser", "12.5", "no"));
+                Assert.Equal(new[] { "E640" }, Banc.Sql("select [Referenza] from [FosDati]").Select(l => (string)l[0]));
+            }
+        }
+
+        [Fact]
         public void Une_lettre_dans_un_champ_numerique_est_refusee_sans_rien_changer()
         {
             using (fMain f = Edition())
@@ -130,6 +141,14 @@ namespace BraraRex.Tests
                 Assert.Equal(new object[] { "Vite M6 x 20", 2 }, Banc.Sql("select [Descrizione], [NEtichetta] from [FosDati] where [Referenza] = 'A100'").Single());
                 Banc.Répondre(() => Banc.Clic(f, "AjouterLigne"), Formulaire("E640", "Cassa", "Busta", "6", "Office Laser", "dodici", "no"), Banc.Bouton("OK"));
                 Assert.Equal(5, Banc.Sql("select * from [FosDati]").Count);
+
+                Records(f).Items[0].Checked = true;
+                Banc.Appeler(f, "MarquerColonne", 6);
+                Assert.Equal(2, Banc.Répondre(() => Banc.Clic(f, "ModifierColonne"), Banc.Saisir("pesante"), Banc.Bouton("OK")).Count);
+                Assert.Equal(0.25, Banc.Sql("select [Peso] from [FosDati] where [Referenza] = 'A100'").Single()[0]);
+                Assert.Equal("0.25", Records(f).Items[0].SubItems[6].Text);
+                Banc.Répondre(() => Banc.Clic(f, "ModifierColonne"), Banc.Saisir("0.5"));
+                Assert.Equal(0.5, Banc.Sql("select [Peso] from [FosDati] where [Referenza] = 'A100'").Single()[0]);
             }
         }
 
@@ -159,6 +178,10 @@ namespace BraraRex.Tests
                 Assert.Equal(new[] { "A100|1.5", "A205|1.5", "B310|1.8" },
                     Banc.Sql("select [Referenza], [Peso] from [FosDati] where [Referenza] < 'C'").Select(l => l[0] + "|" + l[1]));
                 Assert.Equal("1.5", Records(f).Items[1].SubItems[6].Text);
+
+                Banc.Appeler(f, "MarquerColonne", 7);
+                Banc.Répondre(() => Banc.Clic(f, "ModifierColonne"), Banc.Saisir("si"));
+                Assert.Equal(new object[] { true, true, true }, Banc.Sql("select [Fragile] from [FosDati] where [Referenza] < 'C'").Select(l => l[0]));
             }
         }
 

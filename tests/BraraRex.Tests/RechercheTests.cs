@@ -46,6 +46,38 @@ namespace BraraRex.Tests
         }
 
         [Fact]
+        public void Changer_de_colonne_ne_garde_l_operateur_que_pour_une_colonne_du_meme_genre()
+        {
+            using (fMain f = Banc.Principal())
+            {
+                ComboBox colonnes = Banc.Champ<ComboBox>(f, "Colonnes1"), opérateurs = Banc.Champ<ComboBox>(f, "Opérateurs1");
+                Banc.Ligne(f, 1, "P", "NEtichetta", "More than", "1");
+                colonnes.Text = "Peso";
+                Assert.Equal("More than", opérateurs.Text);
+                colonnes.Text = "Descrizione";
+                Assert.Equal(-1, opérateurs.SelectedIndex);
+                opérateurs.Text = "Contains";
+                colonnes.Text = "NEtichetta";
+                Assert.Equal(-1, opérateurs.SelectedIndex);
+                Assert.Equal(4, opérateurs.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void Une_colonne_d_entiers_longs_se_cherche_comme_un_nombre()
+        {
+            Banc.Sql("alter table [FosDati] add column [Lotto] bigint");
+            Banc.Sql("update [FosDati] set [Lotto] = 9 where [Referenza] > 'B'");
+            using (fMain f = Banc.Principal())
+            {
+                Banc.Ligne(f, 1, "L", "Lotto", "More than", "5");
+                Banc.Champ<CheckBox>(f, "Active1").Checked = true;
+                Banc.Clic(f, "Trouver_Clic");
+                Assert.Equal(new[] { "B310", "C420", "D530" }, Banc.Colonne(f, 1));
+            }
+        }
+
+        [Fact]
         public void Trouver_s_arrete_a_1000_enregistrements_et_le_dit()
         {
             for (int i = 0; i < 1000; i++) Banc.Sql("insert into [FosDati] ([Referenza]) values (?)", "Z" + i.ToString("0000"));
