@@ -59,7 +59,6 @@ namespace System.Data.OleDb
         private SqliteDataReader lecteur;
         internal OleDbDataReader(SqliteDataReader l) { lecteur = l; }
 
-        public bool HasRows { get { return lecteur.HasRows; } }
         public int FieldCount { get { return lecteur.FieldCount; } }
         public bool Read() { return lecteur.Read(); }
         public string GetName(int i) { return lecteur.GetName(i); }
