@@ -79,7 +79,7 @@ namespace BraraRex
 		/// Must stay the exact inverse of the line constructor. A tab or CR LF inside a field would
 		/// split differently when reloaded.
 		/// </summary>
-		public override string ToString() { return Nom + "\t" + Colonne + "\t" + OpId.ToString() + "\t" + Valeur; }
+		public override string ToString() { return Nom + "\t" + Colonne + "\t" + OpId + "\t" + Valeur; }
 
 		public string ToSQL()
 		{

@@ -70,7 +70,7 @@ namespace BraraRex {
                 Split2.SplitterDistance = Réglage.SplitX;
             } catch { }
 
-            // pour définir les positions des contr?es
+            // pour définir les positions des contrôles
             Rotation.Value = Réglage.Rotation;
             Zoom.Value = Math.Max(Zoom.Minimum, Math.Min(Zoom.Maximum, Réglage.Zoom));
             Chargé = true;
@@ -913,7 +913,6 @@ namespace BraraRex {
             if (!Program.CS.Open(f, true)) { Flêche(); return; }
 
             // Affectation des variables de Codesoft avec les valeurs de l'enregistrement
-            f = Réglage.ChampQuantité; string s = Réglage.ChampImprimante;
             int i; string label;
             for (i = 0; i < Champs.Taille; i++) {
                 label = Champs[i].Nom;
@@ -1061,23 +1060,20 @@ namespace BraraRex {
                     Colonnes3.Items.Add("");
 
                     DataTable dt = d.GetSchemaTable();
-                    foreach (DataRow row in dt.Rows) {
-                        object[] zono = row.ItemArray;
-                    }
 
                     int i;
-                    string label, T;
-                    bool nombre, bool_;
+                    string label, type;
+                    bool nombre, booléen;
                     for (i = 0; i < d.FieldCount; i++) {
                         label = d.GetName(i);
-                        T = d.GetFieldType(i).ToString().ToLower();
-                        if (T.StartsWith("system.")) {
+                        type = d.GetFieldType(i).ToString().ToLower();
+                        if (type.StartsWith("system.")) {
                             // Skip System reference
-                            T = T.Substring(7);
+                            type = type.Substring(7);
                         }
 
-                        nombre = (",byte,sbyte,int,int16,int32,int64,uint,uint16,uint32,uint64,float,single,double,decimal,".Contains("," + T + ",")) ? true : false;
-                        bool_ = (",boolean,".Contains("," + T + ",")) ? true : false;
+                        nombre = ",byte,sbyte,int,int16,int32,int64,uint,uint16,uint32,uint64,float,single,double,decimal,".Contains("," + type + ",");
+                        booléen = ",boolean,".Contains("," + type + ",");
 
                         if (ChampClef.Equals(label, StringComparison.InvariantCultureIgnoreCase)) {
                             ColonneClef = i;
@@ -1086,7 +1082,7 @@ namespace BraraRex {
 
                         Champs.Unir(label, new Champ(label,
                             nombre,
-                            bool_,
+                            booléen,
                             Extensions.Borner(Convert.ToInt32(Graphiques.LargeurTexte(g, Records.Font, label)) + 13, 10, 200),
                             (bool)dt.Rows[i].ItemArray[dt.Columns["IsReadOnly"].Ordinal]));
 
@@ -1324,7 +1320,7 @@ namespace BraraRex {
         private void mnuEtiquettes_Click(object sender, EventArgs e) {
             fEtiquettes f = new fEtiquettes(this, UtiliseEtiquetteFixe, EtiquetteFixe);
             if (f.ShowDialog() == DialogResult.OK) {
-                if (f.cxEtiquetteDB.Checked == true) {
+                if (f.cxEtiquetteDB.Checked) {
                     UtiliseEtiquetteFixe = false;
                 }
                 else {

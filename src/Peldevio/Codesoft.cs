@@ -49,8 +49,7 @@ namespace Peldevio
                 {
                     // When the application was never loaded, the access fails and the catch
                     // reports false.
-                    LabelManager2.Application app = APP;
-                    return app.IsEval;
+                    return APP.IsEval;
                 }
                 catch
                 {
@@ -817,7 +816,7 @@ namespace Peldevio
                     File.Delete(tempfile);
                 // Rotation and zoom are narrowed to short without a range check. For example,
                 // 40000 wraps to -25536.
-                String msg = LAB.CopyImageToFile((short)8, "BMP", (short)rotation, (short)zoom, tempfile);
+                String msg = LAB.CopyImageToFile(8, "BMP", (short)rotation, (short)zoom, tempfile);
                 // An empty result counts as failure. The application's message is shown in a
                 // message box and Error stays null, since it was cleared at the start.
                 if (msg.Length == 0)

@@ -31,13 +31,13 @@ namespace Peldevio {
         sf.SetMeasurableCharacterRanges(new CharacterRange[] { new CharacterRange(0,s.Length) });
 
         // The layout box is 1000×1000, so text wider than that is measured wrapped or clipped.
-        Region[] unboxes = g.MeasureCharacterRanges(s,f,new Rectangle(0,0,1000,1000),sf);
+        Region[] régions = g.MeasureCharacterRanges(s,f,new Rectangle(0,0,1000,1000),sf);
 
 
 
-        RectangleF mesures = unboxes[0].GetBounds(g);
+        RectangleF mesures = régions[0].GetBounds(g);
 
-        sf.Dispose(); foreach (Region r in unboxes) r.Dispose();
+        sf.Dispose(); foreach (Region r in régions) r.Dispose();
 
         return mesures.Width;
 

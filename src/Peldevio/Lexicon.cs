@@ -79,11 +79,11 @@ namespace Peldevio {
       // first "=".
       foreach (string s in txtfile.Split('\n')) {
 
-        string k = s.TrimEnd('\r');
+        string ligne = s.TrimEnd('\r');
 
-        int a = k.IndexOf('=');
+        int a = ligne.IndexOf('=');
 
-        if (a>0) Unir(k.Substring(0,a),k.Substring(a+1));
+        if (a>0) Unir(ligne.Substring(0,a),ligne.Substring(a+1));
 
       }
 

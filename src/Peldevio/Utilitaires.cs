@@ -197,7 +197,7 @@ namespace Peldevio
 		static public bool AppartientA(this int valeur, params int[] set)
 		{
 			// An empty set gives false.
-			return -1 != Array.IndexOf<int>(set, valeur);;
+			return -1 != Array.IndexOf<int>(set, valeur);
 		}
 		/// <summary>
 		/// Indique si le bit à la position indiquée d'un entier est levé
@@ -729,7 +729,7 @@ namespace Peldevio
 				else
 					n = à.Adjoindre(nom, XmlNodeType.Element).Adjoindre("", XmlNodeType.Text);
 
-				n.Value = valeur.ToString();
+				n.Value = valeur;
 			}
 			return n;
 		}
@@ -748,14 +748,14 @@ namespace Peldevio
 			if (valeur == null)
 			{
 				if (attribut!=null) à.Attributes.Remove(attribut);
-				return attribut as XmlAttribute;
+				return attribut;
 			}
 			if (attribut == null)
 			{
 				attribut = à.OwnerDocument.CreateAttribute(name);
 				à.Attributes.Append(attribut);
 			}
-			attribut.Value = valeur.ToString();
+			attribut.Value = valeur;
 			return attribut;
 		}
 
@@ -937,8 +937,7 @@ namespace Peldevio
 			cancel.SetBounds(309, 72, 75, 23); cancel.Anchor = confirm.Anchor;
 			Form boîte = new Form() { Text = titre };
 			boîte.ClientSize = new System.Drawing.Size(396, 107);
-			boîte.Font = police
-			;
+			boîte.Font = police;
 			boîte.Controls.AddRange(new Control[]{ prompt, input, confirm, cancel });
 			// This runs after the controls are added and the font is set, so the auto-sized label
 			// has its final width. The width is at least 300 and grows to the label's right edge
@@ -1031,12 +1030,10 @@ namespace Peldevio
 			ListBox cible = (ListBox)modèle.CopierContrôle(() => { return new ListBox(); }, rang, intX, intY);
 			cible.BorderStyle = modèle.BorderStyle;
 			cible.Items.AddRange(chaines);
-			#pragma warning disable 0168
 			if (chaines.Length>0)
-				if (sélection is int) {int s = (int)sélection; cible.SelectedIndex = s;}
+				if (sélection is int) cible.SelectedIndex = (int)sélection;
 				else
-				if (sélection is string) {string s = (string)sélection; cible.SelectedItem = s;}
-			#pragma warning restore 0168		
+				if (sélection is string) cible.SelectedItem = sélection;
 
 			return cible;
 		}
